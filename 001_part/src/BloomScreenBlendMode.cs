@@ -1,0 +1,6 @@
+[System.Serializable]
+public enum BloomScreenBlendMode : int
+{
+	Screen = 0,
+	Add = 1,
+}

@@ -1,0 +1,6 @@
+[System.Serializable]
+public enum Dof34QualitySetting : int
+{
+	OnlyBackground = 1,
+	BackgroundAndForeground = 2,
+}

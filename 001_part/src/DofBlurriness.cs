@@ -1,0 +1,7 @@
+[System.Serializable]
+public enum DofBlurriness : int
+{
+	Low = 1,
+	High = 2,
+	VeryHigh = 4,
+}

@@ -1,0 +1,7 @@
+[System.Serializable]
+public enum HDRBloomMode : int
+{
+	Auto = 0,
+	On = 1,
+	Off = 2,
+}

@@ -1,0 +1,11 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// A finished in-app purchase. ProductId names the product.
+    /// </summary>
+    public interface IInAppPurchaseResult
+    {
+        void FinishPurchase();
+        string ProductId { get; }
+    }
+}
