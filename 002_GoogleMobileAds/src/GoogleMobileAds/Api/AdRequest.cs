@@ -1,0 +1,20 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// A request for an ad, made by its Builder; it carries no targeting.
+    /// </summary>
+    public class AdRequest
+    {
+        private AdRequest()
+        {
+        }
+
+        public class Builder
+        {
+            public AdRequest Build()
+            {
+                return new AdRequest();
+            }
+        }
+    }
+}
