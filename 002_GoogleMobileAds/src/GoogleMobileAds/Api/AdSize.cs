@@ -7,7 +7,7 @@ namespace GoogleMobileAds.Api
     {
         public static readonly AdSize Banner = new AdSize(320, 50);
 
-        public AdSize(int width, int height)
+        private AdSize(int width, int height)
         {
             Width = width;
             Height = height;
