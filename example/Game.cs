@@ -98,13 +98,15 @@ public static class Game
             if (words[0] == "click")
                 Engine.Click(Number(words[1]), Number(words[2]));
             else if (words[0] == "key")
-                Engine.Press(Enum.Parse<KeyCode>(words[1]));
+                Engine.Hold(Enum.Parse<KeyCode>(words[1]), words.Length > 2 ? int.Parse(words[2]) : 1);
             else if (words[0] == "wait")
                 Engine.Frame(Number(words[1]));
+            else if (words[0] == "set")
+                PlayerPrefs.SetInt(words[1], int.Parse(words[2]));
             else if (words[0] == "look")
                 Look();
             else
-                Console.WriteLine("commands: click X Y, key Escape, wait SECONDS, look");
+                Console.WriteLine("commands: click X Y, key Escape [FRAMES], wait SECONDS, look, set KEY VALUE");
         }
     }
 

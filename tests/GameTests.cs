@@ -91,12 +91,13 @@ public class GameTests
     public void CarSelectionSavesTheCarShowsItsAdAndGoesOnOrBack()
     {
         ClickAndWait(200, 200);
+        Engine.Frame(0);
         Engine.Click(240, 400);
         Assert.Equal(0, PlayerPrefs.GetInt("Cars"));
         Assert.Contains("interstitial ca-app-pub-0000000000000000/INTERSTITIAL_AD_UNIT_ID shown", output.ToString());
         Engine.Frame(0.25f);
         Assert.Equal(2, Application.loadedLevel);
-        Engine.Press(KeyCode.Escape);
+        Engine.Hold(KeyCode.Escape, 3);
         Assert.Equal(1, Application.loadedLevel);
         ClickAndWait(528, 400);
         Assert.Equal(1, PlayerPrefs.GetInt("Cars"));
@@ -162,11 +163,12 @@ public class GameTests
         ClickAndWait(200, 200);
         Engine.Press(KeyCode.Escape);
         Engine.Frame(0);
+        Engine.Frame(0);
         Assert.Equal(2, output.ToString().Split("interstitial YOUR_AD_UNIT_ID shown").Length - 1);
     }
 
     [Fact]
-    public void LevelAdsLoadABannerAndShowTheInterstitialOnceWhenAFlagIsSet()
+    public void LevelAdsLoadABannerAndShowAnInterstitialWhenAFlagIsSet()
     {
         ToLevelMenu();
         ClickLevel(1);
@@ -176,14 +178,13 @@ public class GameTests
         Assert.Equal(1, PlayerPrefs.GetInt("StartupAd"));
         output.GetStringBuilder().Clear();
         PlayerPrefs.SetInt("GameOverAd", 1);
+        PlayerPrefs.SetInt("LevelClearAd", 1);
         Engine.Frame(0);
-        Assert.Contains("INTERSTITIAL_AD_UNIT_ID shown", output.ToString());
-        Assert.Equal(0, PlayerPrefs.GetInt("GameOverAd"));
-        output.GetStringBuilder().Clear();
+        Assert.Equal("interstitial ca-app-pub-0000000000000000/INTERSTITIAL_AD_UNIT_ID shown", output.ToString().Trim());
+        Assert.Equal(0, PlayerPrefs.GetInt("GameOverAd") + PlayerPrefs.GetInt("LevelClearAd"));
         PlayerPrefs.SetInt("PauseAd", 1);
         Engine.Frame(0);
-        Assert.DoesNotContain("shown", output.ToString());
-        Assert.Equal(0, PlayerPrefs.GetInt("PauseAd"));
+        Assert.Equal(2, output.ToString().Split("shown").Length - 1);
     }
 
     [Fact]

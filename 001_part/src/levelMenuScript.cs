@@ -24,7 +24,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 	public UnityEngine.Texture BG = null;
 	public virtual void Update()
 	{
-		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape))
+		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
 		{
 			UnityEngine.Application.LoadLevel((UnityEngine.Application.loadedLevel) - (1));
 		}

@@ -3,10 +3,11 @@ using GoogleMobileAds.Api;
 public class ADs : MonoBehaviour {
 
 	private InterstitialAd interstitial;
+	private BannerView bannerView;
 
 	void Start () {
 		string adUnitId = "ca-app-pub-0000000000000000/BANNER_AD_UNIT_ID";
-		BannerView bannerView = new BannerView (adUnitId, AdSize.Banner, AdPosition.Bottom);
+		bannerView = new BannerView (adUnitId, AdSize.Banner, AdPosition.Bottom);
 		AdRequest request = new AdRequest.Builder().Build();
 		bannerView.LoadAd(request);
 		// Only loads here; Update shows it later.
@@ -16,6 +17,8 @@ public class ADs : MonoBehaviour {
 	}
 	void showInterAd(){
 		interstitial = new InterstitialAd ("ca-app-pub-0000000000000000/INTERSTITIAL_AD_UNIT_ID");
+		// A shown ad is used up, so a new one loads once it closes.
+		interstitial.AdClosed += (sender, args) => { interstitial.Destroy(); showInterAd(); };
 		AdRequest requests = new AdRequest.Builder().Build();
 		interstitial.LoadAd(requests);
 	}
@@ -40,5 +43,9 @@ public class ADs : MonoBehaviour {
 			}
 			PlayerPrefs.SetInt("PauseAd", 0);
 		}
+	}
+	void OnDestroy () {
+		bannerView.Destroy();
+		interstitial.Destroy();
 	}
 }

@@ -24,10 +24,13 @@ public class CarSelection : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			Application.LoadLevel (Application.loadedLevel - 1);
 		}
 
+	}
+	void OnDestroy () {
+		interstitial.Destroy();
 	}
 	void OnGUI(){
 

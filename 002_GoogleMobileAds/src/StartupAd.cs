@@ -3,15 +3,17 @@ using GoogleMobileAds.Api;
 
 
 public class StartupAd : MonoBehaviour {
+	InterstitialAd interstitial;
+
 	// Use this for initialization
 	void Start () {
 		// Runs once each time this object starts and makes a new interstitial.
-		InterstitialAd interstitial = new InterstitialAd("YOUR_AD_UNIT_ID");
+		interstitial = new InterstitialAd("YOUR_AD_UNIT_ID");
         // Create empty ad request
         AdRequest request = new AdRequest.Builder().Build();
 		
 		interstitial.LoadAd(request);
-		// Shown only if IsLoaded is true at this point. Nothing here checks again later.
+		// Shown here if it has loaded already, else by Update once it has.
 		if (interstitial.IsLoaded()) {
 			interstitial.Show();
 			}
@@ -19,5 +21,12 @@ public class StartupAd : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
+		if (interstitial.IsLoaded()) {
+			interstitial.Show();
+		}
+	}
+
+	void OnDestroy () {
+		interstitial.Destroy();
 	}
 }

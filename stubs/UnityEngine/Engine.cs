@@ -25,6 +25,11 @@ namespace UnityEngine
         public static readonly List<GameObject> Objects = new List<GameObject>();
         public static readonly List<string> Drawn = new List<string>();
         public static bool HasQuit;
+
+        /// <summary>
+        /// What a phone's service finishes later: it runs as the next frame begins.
+        /// </summary>
+        public static event Action NextFrame;
         internal static int nextLevel = -1;
         static readonly List<Routine> routines = new List<Routine>();
         static float time;
@@ -48,6 +53,10 @@ namespace UnityEngine
         public static void Frame(float seconds)
         {
             time += seconds;
+            var later = NextFrame;
+            NextFrame = null;
+            if (later != null)
+                later();
             var behaviours = Objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
             foreach (var behaviour in behaviours.Where(b => b && !b.awake))
             {
@@ -92,6 +101,18 @@ namespace UnityEngine
         {
             Input.key = key;
             Frame(0);
+        }
+
+        /// <summary>
+        /// The key goes down in the first frame and stays down for the rest.
+        /// </summary>
+        public static void Hold(KeyCode key, int frames)
+        {
+            Input.held = key;
+            Press(key);
+            for (int frame = 1; frame < frames; frame++)
+                Frame(0);
+            Input.held = null;
         }
 
         static void Load(int level)
@@ -195,13 +216,13 @@ namespace UnityEngine
     public static class Input
     {
         internal static bool clicked;
-        internal static KeyCode? key;
+        internal static KeyCode? key, held;
 
         public static Vector3 mousePosition { get; internal set; }
 
         public static bool GetKey(KeyCode code)
         {
-            return key == code;
+            return held == code || key == code;
         }
 
         public static bool GetKeyDown(KeyCode code)

@@ -27,7 +27,12 @@ namespace UnityEngine
             var gameObject = target as GameObject;
             if (gameObject != null)
                 foreach (var component in gameObject.components)
+                {
                     component.destroyed = true;
+                    var behaviour = component as MonoBehaviour;
+                    if (behaviour != null && behaviour.awake)
+                        behaviour.Call("OnDestroy");
+                }
         }
 
         public static void DontDestroyOnLoad(Object target)

@@ -1,6 +1,7 @@
 // Stands in for the interstitial client that talks to the Google Mobile Ads Android SDK. No ad
-// service is reached: a load succeeds at once, unless the ad unit id is empty; showing prints the
-// ad and closes it as a user would. As a billing stand-in it reports no purchase: it answers unpaid.
+// service is reached: a load succeeds as the next frame begins, unless the ad unit id is empty;
+// showing prints the ad and closes it as a user would. As a billing stand-in it reports no
+// purchase: it answers unpaid.
 using System;
 using GoogleMobileAds.Api;
 using GoogleMobileAds.Common;
@@ -32,8 +33,11 @@ namespace GoogleMobileAds.Android
                 listener.FireAdFailedToLoad("Ad unit id is empty");
                 return;
             }
-            loaded = true;
-            listener.FireAdLoaded();
+            UnityEngine.Engine.NextFrame += () =>
+            {
+                loaded = true;
+                listener.FireAdLoaded();
+            };
         }
 
         public bool IsLoaded()

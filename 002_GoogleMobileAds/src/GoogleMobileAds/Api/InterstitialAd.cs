@@ -32,6 +32,11 @@ namespace GoogleMobileAds.Api
             client.ShowInterstitial();
         }
 
+        public void Destroy()
+        {
+            client.DestroyInterstitial();
+        }
+
         public void SetInAppPurchaseHandler(IInAppPurchaseHandler handler)
         {
             this.handler = handler;
