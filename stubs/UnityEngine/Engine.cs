@@ -43,6 +43,7 @@ namespace UnityEngine
                 Object.Destroy(gameObject);
             Objects.Clear();
             routines.Clear();
+            NextFrame = null;
             Scenes.Clear();
             Scenes.AddRange(scenes);
             HasQuit = false;
