@@ -26,7 +26,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 	{
 		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
 		{
-			UnityEngine.Application.LoadLevel((UnityEngine.Application.loadedLevel) - (1));
+			UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevel - 1);
 		}
 		int sahne2 = UnityEngine.PlayerPrefs.GetInt("sahne2");
 		int sahne3 = UnityEngine.PlayerPrefs.GetInt("sahne3");
@@ -37,7 +37,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 		int sahne8 = UnityEngine.PlayerPrefs.GetInt("sahne8");
 		int sahne9 = UnityEngine.PlayerPrefs.GetInt("sahne9");
 		int sahne10 = UnityEngine.PlayerPrefs.GetInt("sahne10");
-		if ((sahne2) == (1))
+		if (sahne2 == 1)
 		{
 			level2object.active = true;
 			kilit2.renderer.enabled = false;
@@ -46,7 +46,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 		{
 			level2object.active = false;
 		}
-		if ((sahne3) == (1))
+		if (sahne3 == 1)
 		{
 			level3object.active = true;
 			kilit3.renderer.enabled = false;
@@ -55,7 +55,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 		{
 			level3object.active = false;
 		}
-		if ((sahne4) == (1))
+		if (sahne4 == 1)
 		{
 			level4object.active = true;
 			kilit4.renderer.enabled = false;
@@ -64,7 +64,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 		{
 			level4object.active = false;
 		}
-		if ((sahne5) == (1))
+		if (sahne5 == 1)
 		{
 			level5object.active = true;
 			kilit5.renderer.enabled = false;
@@ -73,7 +73,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 		{
 			level5object.active = false;
 		}
-		if ((sahne6) == (1))
+		if (sahne6 == 1)
 		{
 			level6object.active = true;
 			kilit6.renderer.enabled = false;
@@ -82,7 +82,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 		{
 			level6object.active = false;
 		}
-		if ((sahne7) == (1))
+		if (sahne7 == 1)
 		{
 			level7object.active = true;
 			kilit7.renderer.enabled = false;
@@ -91,7 +91,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 		{
 			level7object.active = false;
 		}
-		if ((sahne8) == (1))
+		if (sahne8 == 1)
 		{
 			level8object.active = true;
 			kilit8.renderer.enabled = false;
@@ -100,7 +100,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 		{
 			level8object.active = false;
 		}
-		if ((sahne9) == (1))
+		if (sahne9 == 1)
 		{
 			level9object.active = true;
 			kilit9.renderer.enabled = false;
@@ -109,7 +109,7 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 		{
 			level9object.active = false;
 		}
-		if ((sahne10) == (1))
+		if (sahne10 == 1)
 		{
 			level10object.active = true;
 			kilit10.renderer.enabled = false;
@@ -123,115 +123,115 @@ public class levelMenuScript : UnityEngine.MonoBehaviour
 			UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
 			if (UnityEngine.Physics.Raycast(ray, out hit, 100))
 			{
-				if (((hit.collider.gameObject) as UnityEngine.Object).name == "level1")
+				if (hit.collider.gameObject.name == "level1")
 				{
-					StartCoroutine_Auto(this.calbekle());
+					StartCoroutine(calbekle());
 				}
-				if (((hit.collider.gameObject) as UnityEngine.Object).name == "level2")
+				if (hit.collider.gameObject.name == "level2")
 				{
-					StartCoroutine_Auto(this.calbekle2());
+					StartCoroutine(calbekle2());
 				}
-				if (((hit.collider.gameObject) as UnityEngine.Object).name == "level3")
+				if (hit.collider.gameObject.name == "level3")
 				{
-					StartCoroutine_Auto(this.calbekle3());
+					StartCoroutine(calbekle3());
 				}
-				if (((hit.collider.gameObject) as UnityEngine.Object).name == "level4")
+				if (hit.collider.gameObject.name == "level4")
 				{
-					StartCoroutine_Auto(this.calbekle4());
+					StartCoroutine(calbekle4());
 				}
-				if (((hit.collider.gameObject) as UnityEngine.Object).name == "level5")
+				if (hit.collider.gameObject.name == "level5")
 				{
-					StartCoroutine_Auto(this.calbekle5());
+					StartCoroutine(calbekle5());
 				}
-				if (((hit.collider.gameObject) as UnityEngine.Object).name == "level6")
+				if (hit.collider.gameObject.name == "level6")
 				{
-					StartCoroutine_Auto(this.calbekle6());
+					StartCoroutine(calbekle6());
 				}
-				if (((hit.collider.gameObject) as UnityEngine.Object).name == "level7")
+				if (hit.collider.gameObject.name == "level7")
 				{
-					StartCoroutine_Auto(this.calbekle7());
+					StartCoroutine(calbekle7());
 				}
-				if (((hit.collider.gameObject) as UnityEngine.Object).name == "level8")
+				if (hit.collider.gameObject.name == "level8")
 				{
-					StartCoroutine_Auto(this.calbekle8());
+					StartCoroutine(calbekle8());
 				}
-				if (((hit.collider.gameObject) as UnityEngine.Object).name == "level9")
+				if (hit.collider.gameObject.name == "level9")
 				{
-					StartCoroutine_Auto(this.calbekle9());
+					StartCoroutine(calbekle9());
 				}
-				if (((hit.collider.gameObject) as UnityEngine.Object).name == "level10")
+				if (hit.collider.gameObject.name == "level10")
 				{
-					StartCoroutine_Auto(this.calbekle10());
+					StartCoroutine(calbekle10());
 				}
 			}
 		}
 	}
 	public virtual System.Collections.IEnumerator calbekle()
 	{
-		((audio) as UnityEngine.AudioSource).PlayOneShot(click);
+		audio.PlayOneShot(click);
 		yield return new UnityEngine.WaitForSeconds(click.length);
 		UnityEngine.Application.LoadLevel("scene1");
 		Load();
 	}
 	public virtual System.Collections.IEnumerator calbekle2()
 	{
-		((audio) as UnityEngine.AudioSource).PlayOneShot(click);
+		audio.PlayOneShot(click);
 		yield return new UnityEngine.WaitForSeconds(click.length);
 		UnityEngine.Application.LoadLevel("scene2");
 		Load();
 	}
 	public virtual System.Collections.IEnumerator calbekle3()
 	{
-		((audio) as UnityEngine.AudioSource).PlayOneShot(click);
+		audio.PlayOneShot(click);
 		yield return new UnityEngine.WaitForSeconds(click.length);
 		UnityEngine.Application.LoadLevel("scene3");
 		Load();
 	}
 	public virtual System.Collections.IEnumerator calbekle4()
 	{
-		((audio) as UnityEngine.AudioSource).PlayOneShot(click);
+		audio.PlayOneShot(click);
 		yield return new UnityEngine.WaitForSeconds(click.length);
 		UnityEngine.Application.LoadLevel("scene4");
 		Load();
 	}
 	public virtual System.Collections.IEnumerator calbekle5()
 	{
-		((audio) as UnityEngine.AudioSource).PlayOneShot(click);
+		audio.PlayOneShot(click);
 		yield return new UnityEngine.WaitForSeconds(click.length);
 		UnityEngine.Application.LoadLevel("scene5");
 		Load();
 	}
 	public virtual System.Collections.IEnumerator calbekle6()
 	{
-		((audio) as UnityEngine.AudioSource).PlayOneShot(click);
+		audio.PlayOneShot(click);
 		yield return new UnityEngine.WaitForSeconds(click.length);
 		UnityEngine.Application.LoadLevel("scene6");
 		Load();
 	}
 	public virtual System.Collections.IEnumerator calbekle7()
 	{
-		((audio) as UnityEngine.AudioSource).PlayOneShot(click);
+		audio.PlayOneShot(click);
 		yield return new UnityEngine.WaitForSeconds(click.length);
 		UnityEngine.Application.LoadLevel("scene7");
 		Load();
 	}
 	public virtual System.Collections.IEnumerator calbekle8()
 	{
-		((audio) as UnityEngine.AudioSource).PlayOneShot(click);
+		audio.PlayOneShot(click);
 		yield return new UnityEngine.WaitForSeconds(click.length);
 		UnityEngine.Application.LoadLevel("scene8");
 		Load();
 	}
 	public virtual System.Collections.IEnumerator calbekle9()
 	{
-		((audio) as UnityEngine.AudioSource).PlayOneShot(click);
+		audio.PlayOneShot(click);
 		yield return new UnityEngine.WaitForSeconds(click.length);
 		UnityEngine.Application.LoadLevel("scene9");
 		Load();
 	}
 	public virtual System.Collections.IEnumerator calbekle10()
 	{
-		((audio) as UnityEngine.AudioSource).PlayOneShot(click);
+		audio.PlayOneShot(click);
 		yield return new UnityEngine.WaitForSeconds(click.length);
 		UnityEngine.Application.LoadLevel("scene10");
 		Load();

@@ -88,11 +88,6 @@ namespace UnityEngine
             Engine.Run(this, routine);
         }
 
-        public void StartCoroutine_Auto(IEnumerator routine)
-        {
-            Engine.Run(this, routine);
-        }
-
         /// <summary>
         /// Calls a message such as Update by name, public or private, where the script has it.
         /// </summary>
