@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using System;
 
 [Serializable]
@@ -10,8 +9,6 @@ public class Gears : MonoBehaviour
     public GUIStyle GearStyle;                  //GUI style of image
     public CarMain Car;                         //Car script
 
-
-	public Gears () {} 
 
     // Use this for initialization
     public virtual void  Start ()

@@ -303,13 +303,3 @@ namespace UnityEngine
         }
     }
 }
-
-namespace UnityEngine.UI
-{
-    /// <summary>
-    /// Gears names this namespace and uses nothing of it.
-    /// </summary>
-    static class Namespace
-    {
-    }
-}
