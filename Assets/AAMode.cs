@@ -1,5 +1,5 @@
 [System.Serializable]
-public enum AAMode : int
+public enum AAMode
 {
 	FXAA2 = 0,
 	FXAA3Console = 1,

@@ -1,5 +1,5 @@
 [System.Serializable]
-public enum BloomScreenBlendMode : int
+public enum BloomScreenBlendMode
 {
 	Screen = 0,
 	Add = 1,

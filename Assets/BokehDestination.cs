@@ -1,5 +1,5 @@
 [System.Serializable]
-public enum BokehDestination : int
+public enum BokehDestination
 {
 	Background = 1,
 	Foreground = 2,

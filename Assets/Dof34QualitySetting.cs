@@ -1,5 +1,5 @@
 [System.Serializable]
-public enum Dof34QualitySetting : int
+public enum Dof34QualitySetting
 {
 	OnlyBackground = 1,
 	BackgroundAndForeground = 2,

@@ -1,5 +1,5 @@
 [System.Serializable]
-public enum DofBlurriness : int
+public enum DofBlurriness
 {
 	Low = 1,
 	High = 2,

@@ -1,5 +1,5 @@
 [System.Serializable]
-public enum DofResolution : int
+public enum DofResolution
 {
 	High = 2,
 	Medium = 3,

@@ -1,5 +1,5 @@
 [System.Serializable]
-public enum HDRBloomMode : int
+public enum HDRBloomMode
 {
 	Auto = 0,
 	On = 1,

@@ -1,5 +1,5 @@
 [System.Serializable]
-public enum LensflareStyle34 : int
+public enum LensflareStyle34
 {
 	Ghosting = 0,
 	Anamorphic = 1,

@@ -1,5 +1,5 @@
 [System.Serializable]
-public enum TweakMode34 : int
+public enum TweakMode34
 {
 	Basic = 0,
 	Complex = 1,
